@@ -14,7 +14,7 @@ namespace lorbeLor
         private string Logsconnection = "";
         private string isTrace = System.Configuration.ConfigurationManager.AppSettings["isTrace"];
         private int Timers = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["Timer"]);
-        private int timerTick = Convert.ToInt16(System.Configuration.ConfigurationManager.AppSettings["timerTick"]);
+        private int timerTick = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["timerTick"]);
         private long tick = 1;
         private System.ComponentModel.IContainer components = null;
 
@@ -23,14 +23,14 @@ namespace lorbeLor
             InitializeComponent();
             try
             {
-                // The first interval comes from timerTick. That value must fit in Int16 or the
-                // conversion throws while fields are set up.
+                // The first interval comes from timerTick, in ms, read like "Timer".
                 timer = new System.Timers.Timer(timerTick);
                 timer.Elapsed += new System.Timers.ElapsedEventHandler(this.WorkProcess);
                 // Both connection strings are stored encrypted in config and decrypted once, when
                 // the service is built.
                 connection = encDec.AesDecryptString(System.Configuration.ConfigurationManager.ConnectionStrings["DataContext"].ConnectionString, "YOUR_AES_KEY_16B");
                 Logsconnection = encDec.AesDecryptString(System.Configuration.ConfigurationManager.ConnectionStrings["LogsConnection"].ConnectionString, "YOUR_AES_KEY_16B");
+                function = new Functions { connection = connection, Logsconnection = Logsconnection, isTrace = isTrace };
             }
             catch (Exception ex)
             {

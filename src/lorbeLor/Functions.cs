@@ -51,17 +51,27 @@ namespace lorbeLor
         {
             try
             {
-                using (var conn = new NpgsqlConnection(Logsconnection))
-                using (var cmd = new NpgsqlCommand(sql, conn))
-                {
-                    cmd.Parameters.AddWithValue("@p0", title);
-                    cmd.Parameters.AddWithValue("@p1", (object)text ?? DBNull.Value);
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                }
+                Execute(Logsconnection, sql, title, (object)text ?? DBNull.Value);
             }
             catch (Exception)
             {
+            }
+        }
+
+        /// <summary>
+        /// Runs sql with values as @p0, @p1...
+        /// </summary>
+        private static void Execute(string connectionString, string sql, params object[] values)
+        {
+            using (var conn = new NpgsqlConnection(connectionString))
+            using (var cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                conn.Open();
+                cmd.ExecuteNonQuery();
             }
         }
 
@@ -124,13 +134,7 @@ namespace lorbeLor
         {
             try
             {
-                using (var conn = new NpgsqlConnection(connection))
-                using (var cmd = new NpgsqlCommand("UPDATE StatsGenerator_Config SET LastDatetreated = @p0 WHERE ID = (SELECT MAX(ID) FROM StatsGenerator_Config)", conn))
-                {
-                    cmd.Parameters.AddWithValue("@p0", DateTime.Now.ToString("yyMMddHHmmssfff"));
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                }
+                Execute(connection, "UPDATE StatsGenerator_Config SET LastDatetreated = @p0 WHERE ID = (SELECT MAX(ID) FROM StatsGenerator_Config)", DateTime.Now.ToString("yyMMddHHmmssfff"));
             }
             catch (Exception ex)
             {

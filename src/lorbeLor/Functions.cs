@@ -234,11 +234,12 @@ namespace lorbeLor
             try
             {
                 var deliveries = GetList<MarketingData>("SELECT * FROM MarketingData").ToLookup(d => JsonConvert.DeserializeObject<PayLoadData>(d.PayLoad).ID);
+                var pushedData = GetList<PushedNotifications>("SELECT * FROM PushedNotifications").ToLookup(p => p.ThreadID);
                 var results = new List<ExcelNotificationResult>();
                 foreach (var campaign in GetList<PushMarketingNotification>("SELECT * FROM PushMarketingNotification ORDER BY ID"))
                 {
                     var sent = deliveries[campaign.ThreadID].ToList();
-                    var pushed = GetList<PushedNotifications>("SELECT * FROM PushedNotifications WHERE ThreadID = @p0", campaign.ThreadID).FirstOrDefault();
+                    var pushed = pushedData[campaign.ThreadID].FirstOrDefault();
                     var result = new ExcelNotificationResult
                     {
                         Date = campaign.DateCreated,

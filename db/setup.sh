@@ -8,7 +8,12 @@ if ! command -v mono-service >/dev/null || ! command -v pg_ctlcluster >/dev/null
     apt-get update -q
     apt-get install -y -q mono-complete postgresql
 fi
-service postgresql start
+# A socket lock left by a server that is gone stops the start when another process has its PID now.
+status=0; pg_isready -q || status=$?
+if [ "$status" -eq 2 ]; then
+    rm -f /var/run/postgresql/.s.PGSQL.*
+    service postgresql start
+fi
 as_postgres() { su postgres -c "$*"; }
 if [ -z "$(as_postgres "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname = 'lorbelor'\"")" ]; then
     as_postgres "psql -c \"CREATE ROLE lorbelor LOGIN PASSWORD 'lorbelor'\""

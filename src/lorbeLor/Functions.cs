@@ -59,17 +59,26 @@ namespace lorbeLor
         }
 
         /// <summary>
+        /// The command for sql with values as @p0, @p1...
+        /// </summary>
+        private static NpgsqlCommand Command(NpgsqlConnection conn, string sql, object[] values)
+        {
+            var cmd = new NpgsqlCommand(sql, conn);
+            for (int i = 0; i < values.Length; i++)
+            {
+                cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            return cmd;
+        }
+
+        /// <summary>
         /// Runs sql with values as @p0, @p1...
         /// </summary>
         private static void Execute(string connectionString, string sql, params object[] values)
         {
             using (var conn = new NpgsqlConnection(connectionString))
-            using (var cmd = new NpgsqlCommand(sql, conn))
+            using (var cmd = Command(conn, sql, values))
             {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
                 conn.Open();
                 cmd.ExecuteNonQuery();
             }
@@ -82,12 +91,8 @@ namespace lorbeLor
         {
             var table = new DataTable();
             using (var conn = new NpgsqlConnection(connection))
-            using (var cmd = new NpgsqlCommand(sql, conn))
+            using (var cmd = Command(conn, sql, values))
             {
-                for (int i = 0; i < values.Length; i++)
-                {
-                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                }
                 conn.Open();
                 using (var reader = cmd.ExecuteReader())
                 {

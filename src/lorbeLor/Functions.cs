@@ -211,7 +211,7 @@ namespace lorbeLor
         /// <summary>
         /// One workbook, one sheet for each list.
         /// </summary>
-        public void ExportAmbassadortoExcel(List<Users_Ambassadors_Clients> RegularChildAmbassadorUsers, List<Users_Ambassadors> ProfessionalAmbassadorUsers, List<Users_Ambassadors> RegularAmbassadorUsers)
+        public bool ExportAmbassadortoExcel(List<Users_Ambassadors_Clients> RegularChildAmbassadorUsers, List<Users_Ambassadors> ProfessionalAmbassadorUsers, List<Users_Ambassadors> RegularAmbassadorUsers)
         {
             try
             {
@@ -223,10 +223,12 @@ namespace lorbeLor
                     package.SaveAs(ReportFile("AmbassadorReport"));
                 }
                 InsertLogs("StatsProgram", "AmbassadorReport written");
+                return true;
             }
             catch (Exception ex)
             {
                 InsertErrorLogs("Error Log ExportAmbassadortoExcel", ex);
+                return false;
             }
         }
 

@@ -34,7 +34,8 @@ namespace lorbeLor
             }
             catch (Exception ex)
             {
-                function.InsertErrorLogs("Error Log DailyFileGenerator", ex.InnerException);
+                function.InsertErrorLogs("Error Log DailyFileGenerator", ex);
+                throw;
             }
         }
 
@@ -47,7 +48,7 @@ namespace lorbeLor
             }
             catch (Exception ex)
             {
-                function.InsertErrorLogs("Error Log OnStart", ex.InnerException);
+                function.InsertErrorLogs("Error Log OnStart", ex);
                 timer.Enabled = false;
             }
         }
@@ -61,7 +62,7 @@ namespace lorbeLor
             }
             catch (Exception ex)
             {
-                function.InsertErrorLogs("Error Log OnStop", ex.InnerException);
+                function.InsertErrorLogs("Error Log OnStop", ex);
                 timer.Enabled = false;
             }
         }
@@ -106,7 +107,8 @@ namespace lorbeLor
             }
             catch (Exception ex)
             {
-                function.InsertErrorLogs("Error Log StatsGenerator Process", ex.InnerException);
+                function.InsertErrorLogs("Error Log StatsGenerator Process", ex);
+                timer.Enabled = true;
             }
         }
         /// <summary>
@@ -136,7 +138,7 @@ namespace lorbeLor
                         var RegularAmbassadorChildeUsers = function.RegularChildAmbassadorUsers(ambassador);
                         var ProfessionalAmbassadorUsers = function.ProfessionalAmbassadorUsers(ambassador);
                         var RegularAmbassadorUsers = function.RegularAmbassadorUsers(ambassador);
-                        function.ExportAmbassadortoExcel(RegularAmbassadorChildeUsers, ProfessionalAmbassadorUsers, RegularAmbassadorUsers);
+                        isSent = function.ExportAmbassadortoExcel(RegularAmbassadorChildeUsers, ProfessionalAmbassadorUsers, RegularAmbassadorUsers);
                     }
 
                     //NotificationReport
@@ -155,7 +157,7 @@ namespace lorbeLor
             }
             catch (Exception ex)
             {
-                function.InsertErrorLogs("Error Log WorkProcess", ex.InnerException);
+                function.InsertErrorLogs("Error Log WorkProcess", ex);
             }
         }
 
